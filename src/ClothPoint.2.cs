@@ -1,7 +1,6 @@
 using System;
 
 using OpenTK;
-using OpenTK.Math;
 using OpenTK.Graphics;
 
 namespace ClothSimulation
@@ -10,7 +9,7 @@ namespace ClothSimulation
     /// One cloth vertex: position, velocity, normal and the force direction applied when it is
     /// picked.
     /// </summary>
-    public class ClothPoint
+    public partial class ClothPoint
     {
          
          /// Pozicija čvrišta povrkćine

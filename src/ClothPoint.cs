@@ -1,4 +1,4 @@
-using OpenTK.Math;
+using OpenTK;
 
 namespace ClothSimulation
 {
@@ -6,16 +6,8 @@ namespace ClothSimulation
     /// One mass of the cloth. All vectors start at zero, and DirectionOfForce is read only while
     /// OuterForcesActivated is set.
     /// </summary>
-    public class ClothPoint
+    public partial class ClothPoint
     {
-        public Vector3d Position { get; set; }
-        public Vector3d Speed { get; set; }
-        public Vector3d Normal { get; set; }
-
-        public bool OuterForcesActivated{set; get;}
-
-        public Vector3 DirectionOfForce { get; set; }
-
         public ClothPoint()
         {
             Position = new Vector3d(0, 0, 0);
@@ -24,13 +16,6 @@ namespace ClothSimulation
 
             OuterForcesActivated = false;
         }
-
-        public void SetPointPosition(double x, double y, double z)
-        {
-            
-            Position = new Vector3d(x, y, z);
-        }
-
 
     }
 }

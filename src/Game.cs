@@ -4,7 +4,6 @@ using System.Drawing.Imaging;
 using System.Threading;
 using System.Windows.Forms;
 using OpenTK;
-using OpenTK.Math;
 using OpenTK.Graphics;
 using OpenTK.Platform;
 using OpenTK.Input;
@@ -62,12 +61,12 @@ namespace ClothSimulation
         /// </summary>
         public Game() : base(800, 600, GraphicsMode.Default, "Simulacija tkanine")
         {
-            Cursor.Show();
+            System.Windows.Forms.Cursor.Show();
             base.VSync = VSyncMode.Off;  // Uključi/isključi V-sync
-            Keyboard.KeyDown += new KeyDownEvent(keyPressed);
-            Keyboard.KeyUp += new KeyUpEvent(keyReleased);
-            Mouse.ButtonDown += new MouseButtonEventHandler(mouseButtonPressed);
-            Mouse.WheelChanged += new MouseWheelEventHandler(mouseWheelChanged);
+            Keyboard.KeyDown += (sender, e) => keyPressed(Keyboard, e.Key);
+            Keyboard.KeyUp += (sender, e) => keyReleased(Keyboard, e.Key);
+            Mouse.ButtonDown += new EventHandler<MouseButtonEventArgs>(mouseButtonPressed);
+            Mouse.WheelChanged += new EventHandler<MouseWheelEventArgs>(mouseWheelChanged);
         }
 
         // ButtonDown događaj miša
@@ -107,8 +106,8 @@ namespace ClothSimulation
                 case Key.ShiftRight: 
                     // Remembers where the cursor was so that releasing Right Shift can put it back
                     // before mouse-look resumes.
-                    cursorPosition.X = Cursor.Position.X;
-                    cursorPosition.Y = Cursor.Position.Y;
+                    cursorPosition.X = System.Windows.Forms.Cursor.Position.X;
+                    cursorPosition.Y = System.Windows.Forms.Cursor.Position.Y;
                     lockCamera = false;
                     break;
                 case Key.KeypadSubtract:
@@ -131,7 +130,7 @@ namespace ClothSimulation
             {
                 case Key.ShiftRight:
                     lockCamera = true;
-                    Cursor.Position = cursorPosition;
+                    System.Windows.Forms.Cursor.Position = cursorPosition;
                     break;
                 case Key.F1:
                     printText = Printer.printMenu;
@@ -277,15 +276,15 @@ namespace ClothSimulation
             // the buffer overflowed, and then the loop below is skipped.
             int hits = GL.RenderMode(RenderingMode.Render);
             // Resets the viewport and projection after picking so the next frame renders with a
-            // normal perspective.
+            // normal perspective; the projection pushed for picking is popped, so the stack does
+            // not grow with every pick.
             GL.Viewport(0, 0, base.Width, base.Height);
 
-            GL.PushMatrix();
             GL.MatrixMode(MatrixMode.Projection);
+            GL.PopMatrix();
             GL.LoadIdentity();
             Glu.Perspective(FOVY, (double)base.Width / (double)base.Height, ZNEAR, ZFAR);
             GL.MatrixMode(MatrixMode.Modelview);
-            GL.PopMatrix();
             
             if (hits > 0)
             {
@@ -318,10 +317,10 @@ namespace ClothSimulation
             GL.ClearColor(Color.SteelBlue);
             GL.Enable(EnableCap.DepthTest);
             
-            GL.Lightv(LightName.Light0, LightParameter.Position, lightPosition);
-            GL.Lightv(LightName.Light0, LightParameter.Ambient, ambientLight);
-            GL.Lightv(LightName.Light0, LightParameter.Diffuse, diffuseLight);
-            GL.Lightv(LightName.Light0, LightParameter.Specular, specularLight);
+            GL.Light(LightName.Light0, LightParameter.Position, lightPosition);
+            GL.Light(LightName.Light0, LightParameter.Ambient, ambientLight);
+            GL.Light(LightName.Light0, LightParameter.Diffuse, diffuseLight);
+            GL.Light(LightName.Light0, LightParameter.Specular, specularLight);
             // Two-sided lighting keeps the back of the cloth lit when the camera goes behind it.
             GL.LightModel(LightModelParameter.LightModelTwoSide, 1);
             
@@ -331,7 +330,7 @@ namespace ClothSimulation
             GL.Enable(EnableCap.Normalize);	
             GL.ShadeModel(ShadingModel.Smooth);
 
-            GL.Materialv(MaterialFace.Front, MaterialParameter.Specular, Color.White);
+            GL.Material(MaterialFace.Front, MaterialParameter.Specular, Color.White);
             GL.Material(MaterialFace.Front, MaterialParameter.Shininess, 20.0f);
             // Color material lets GL.Color calls set material colour.
             GL.Enable(EnableCap.ColorMaterial);
@@ -339,7 +338,7 @@ namespace ClothSimulation
 
         bool shadingModeFlat = false;
         // Inicijalizacija OpenGLa
-        public override void OnLoad(EventArgs e)
+        protected override void OnLoad(EventArgs e)
         {
             lightSetup();//osvjetljenje
             
@@ -352,7 +351,7 @@ namespace ClothSimulation
         }
 
         // Resizing događaj
-        protected override void OnResize(OpenTK.Platform.ResizeEventArgs e)
+        protected override void OnResize(EventArgs e)
         {
             GL.Viewport(0, 0, base.Width, base.Height);  // Glavina prozora je cijeli prozor
             GL.MatrixMode(MatrixMode.Projection);        // Aktivna matrica projekcije
@@ -366,7 +365,7 @@ namespace ClothSimulation
 
 
         // Promjene stanja između iscrtavanja slike
-        public override void OnUpdateFrame(OpenTK.UpdateFrameEventArgs e)
+        protected override void OnUpdateFrame(FrameEventArgs e)
         {
            
              //Promjena ponašanja ovisno o pritiscima tipki
@@ -427,7 +426,7 @@ namespace ClothSimulation
         public bool NewTexture = false; 
 
         // Iscrtavanje slike
-        public override void OnRenderFrame(OpenTK.RenderFrameEventArgs e)
+        protected override void OnRenderFrame(FrameEventArgs e)
         {
             
             GL.Clear(                            
@@ -449,10 +448,10 @@ namespace ClothSimulation
 
                 // Light parameters are set again every frame after the camera transform, so the
                 // position stays fixed in the scene and the form's edits take effect.
-                GL.Lightv(LightName.Light0, LightParameter.Position, lightPosition);
-                GL.Lightv(LightName.Light0, LightParameter.Ambient, ambientLight);
-                GL.Lightv(LightName.Light0, LightParameter.Diffuse, diffuseLight);
-                GL.Lightv(LightName.Light0, LightParameter.Specular, specularLight);
+                GL.Light(LightName.Light0, LightParameter.Position, lightPosition);
+                GL.Light(LightName.Light0, LightParameter.Ambient, ambientLight);
+                GL.Light(LightName.Light0, LightParameter.Diffuse, diffuseLight);
+                GL.Light(LightName.Light0, LightParameter.Specular, specularLight);
 
                 printInstructions();
             }
@@ -528,6 +527,9 @@ namespace ClothSimulation
         [STAThread]
         static void Main()
         {
+            // Izvorni X11 backend: s SDL2 stari GL iz OpenTK.Compatibility ne može učitati funkcije.
+            // Toolkit se zatvara na kraju, inače njegova X11 ulazna nit ne pušta program da završi.
+            using (Toolkit.Init(new ToolkitOptions { Backend = PlatformBackend.PreferNative }))
             using (Game example = new Game())
             {
 

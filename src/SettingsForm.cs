@@ -243,6 +243,8 @@ namespace ClothSimulation
         /// </summary>
         private void evenRowColorValue_SelectedValueChanged(object sender, EventArgs e)
         {
+            // Mono raises this already when SettingsForm() binds the DataSource, before game is set.
+            if (game == null) return;
             // SelectedItem is a KnownColor because the list is bound to
             // Enum.GetValues(typeof(KnownColor)).
             evenRowColor = Color.FromKnownColor((KnownColor)evenRowColorValue.SelectedItem);
@@ -254,6 +256,7 @@ namespace ClothSimulation
         /// </summary>
         private void oddRowColorValue_SelectedValueChanged(object sender, EventArgs e)
         {
+            if (game == null) return;
             oddRowColor = Color.FromKnownColor((KnownColor)oddRowColorValue.SelectedItem);
             game.cloth.OddRowColor = oddRowColor;
         }

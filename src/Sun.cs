@@ -1,5 +1,5 @@
 using OpenTK.Graphics;
-using OpenTK.Math;
+using OpenTK;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,6 +1,6 @@
 using System;
 using OpenTK.Graphics;
-using OpenTK.Math;
+using OpenTK;
 using System.Windows.Forms;
 using OpenTK.Input;
 
@@ -93,8 +93,8 @@ namespace OpenTK.Utilities.CameraSystem
             // Turns the look-at point about the vertical axis through mPos by speed radians. Y is
             // left alone and the offset length in X/Z is kept, e.g. an offset of (1,_,0) and speed
             // π/2 gives (0,_,1).
-            mView.Z = (float)((float)((mPos.Z) + Math.Sin((double)speed) * (vVector.X) + Math.Cos((double)speed) * (vVector.Z)));
-            mView.X = (float)((float)((mPos.X) + Math.Cos((double)speed) * (vVector.X) - Math.Sin((double)speed) * (vVector.Z)));
+            mView.Z = (float)((float)((mPos.Z) + System.Math.Sin((double)speed) * (vVector.X) + System.Math.Cos((double)speed) * (vVector.Z)));
+            mView.X = (float)((float)((mPos.X) + System.Math.Cos((double)speed) * (vVector.X) - System.Math.Sin((double)speed) * (vVector.Z)));
         }
 
 
