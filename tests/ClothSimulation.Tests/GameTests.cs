@@ -69,7 +69,7 @@ namespace ClothSimulation.Tests
                 Vector3 left = Held(game, camera, Key.A), right = Held(game, camera, Key.D);
                 Assert.Equal(0, left.Y);
                 Assert.Equal(0, Vector3.Dot(left, look));
-                Assert.NotEqual(0, left.Length);
+                Assert.True(left.X > 0, "A strafes left, toward +X when looking along +Z");
                 AssertClose(-left, right);
                 AssertClose(new Vector3(0, 0.05f, 0), Held(game, camera, Key.Space));
                 AssertClose(new Vector3(0, -0.05f, 0), Held(game, camera, Key.C));
