@@ -47,6 +47,7 @@ namespace ClothSimulation.Tests
                 Assert.Equal(0.15, game.cloth.Closness);
 
                 Spin(form, "clothWideValue", 12);
+                Assert.Equal(12, game.cloth.ClothWidth);
                 Spin(form, "clothHightValue", 6);
                 Assert.Equal(12, game.cloth.ClothWidth);
                 Assert.Equal(6, game.cloth.ClothHeight);
