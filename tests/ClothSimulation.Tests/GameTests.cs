@@ -74,16 +74,16 @@ namespace ClothSimulation.Tests
                 AssertClose(new Vector3(0, 0.05f, 0), Held(game, camera, Key.Space));
                 AssertClose(new Vector3(0, -0.05f, 0), Held(game, camera, Key.C));
 
-                game.KeyDown(Key.Left);
+                game.HoldKey(Key.Left);
                 game.Update();
-                game.KeyUp(Key.Left);
+                game.ReleaseKey(Key.Left);
                 Vector3 turned = camera.GetMyView - camera.GetMyPosition;
                 Assert.Equal(look.Y, turned.Y);
                 Assert.Equal(look.Length, turned.Length, 5);
                 Assert.True(turned.X > 0, "Left turns the view left, toward +X when looking along +Z");
-                game.KeyDown(Key.Right);
+                game.HoldKey(Key.Right);
                 game.Update();
-                game.KeyUp(Key.Right);
+                game.ReleaseKey(Key.Right);
                 Assert.Equal(look.X, (camera.GetMyView - camera.GetMyPosition).X, 5);
 
                 // A click locks the camera to the mouse; the pitch then follows the mouse and stops at 8.
@@ -110,9 +110,9 @@ namespace ClothSimulation.Tests
         private static Vector3 Held(TestGame game, Camera camera, Key key)
         {
             Vector3 before = camera.GetMyPosition;
-            game.KeyDown(key);
+            game.HoldKey(key);
             game.Update();
-            game.KeyUp(key);
+            game.ReleaseKey(key);
             return camera.GetMyPosition - before;
         }
 
@@ -219,14 +219,14 @@ namespace ClothSimulation.Tests
                 // for more updates than the projection stack is deep.
                 game.Press(Key.Enter);
                 game.MoveMouse(new Vector2(5, 5));
-                game.KeyDown(Key.D);
+                game.HoldKey(Key.D);
                 for (int i = 0; i < 40; i++)
                 {
                     game.Update();
                     Assert.Equal(underCursor, Picked(game.cloth));
                     game.Render();
                 }
-                game.KeyUp(Key.D);
+                game.ReleaseKey(Key.D);
                 game.Press(Key.Enter);
                 game.Update();
                 Assert.Empty(Picked(game.cloth));

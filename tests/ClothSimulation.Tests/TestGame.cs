@@ -48,20 +48,20 @@ namespace ClothSimulation.Tests
 
         /// Keys and the mouse go into GameWindow's devices through the handlers its X11 window
         /// feeds them with, so the program's own events fire as they do for a user.
-        public void KeyDown(Key key)
+        public void HoldKey(Key key)
         {
             Feed(Keyboard, "HandleKeyDown", KeyArgs(key, true));
         }
 
-        public void KeyUp(Key key)
+        public void ReleaseKey(Key key)
         {
             Feed(Keyboard, "HandleKeyUp", KeyArgs(key, false));
         }
 
         public void Press(Key key)
         {
-            KeyDown(key);
-            KeyUp(key);
+            HoldKey(key);
+            ReleaseKey(key);
         }
 
         public void MoveMouse(Vector2 window)
