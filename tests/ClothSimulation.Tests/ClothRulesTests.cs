@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using OpenTK;
 using OpenTK.Input;
 using Xunit;
@@ -19,8 +18,8 @@ namespace ClothSimulation.Tests
             using (TestGame game = new TestGame())
             using (SettingsForm form = new SettingsForm(game))
             {
-                ((NumericUpDown)form.Controls.Find("clothWideValue", true)[0]).Value = width;
-                ((NumericUpDown)form.Controls.Find("clothHightValue", true)[0]).Value = height;
+                SettingsFormTests.Spin(form, "clothWideValue", width);
+                SettingsFormTests.Spin(form, "clothHightValue", height);
                 Vector3d[] start = GameTests.Positions(game.cloth);
                 game.Step(300);
                 Assert.Equal(width, game.cloth.ClothWidth);
@@ -34,8 +33,8 @@ namespace ClothSimulation.Tests
             using (TestGame game = new TestGame())
             using (SettingsForm form = new SettingsForm(game))
             {
-                ((NumericUpDown)form.Controls.Find("clothWideValue", true)[0]).Value = 30;
-                ((NumericUpDown)form.Controls.Find("clothHightValue", true)[0]).Value = 30;
+                SettingsFormTests.Spin(form, "clothWideValue", 30);
+                SettingsFormTests.Spin(form, "clothHightValue", 30);
                 game.Render();
                 for (int i = 0; i < 150; i++)
                 {

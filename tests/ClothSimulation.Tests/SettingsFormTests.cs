@@ -21,7 +21,7 @@ namespace ClothSimulation.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
-        private static void Spin(SettingsForm form, string name, double value)
+        internal static void Spin(SettingsForm form, string name, double value)
         {
             Control<NumericUpDown>(form, name).Value = (decimal)value;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using ClothSimulation;
 using OpenTK;
 using OpenTK.Graphics;
 using OpenTK.Input;
