@@ -28,10 +28,9 @@ namespace ClothSimulation
             bitmap.UnlockBits(data);
         }
 
-        /// Postavlja parametre teksture i uključuje teksturiranje
+        /// Postavlja parametre teksture koju je CreateTextureFromBitmap vezao i uključuje teksturiranje
         public static void InitTexturing()
         {
-            GL.BindTexture(TextureTarget.Texture2D, textureId);
             GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMinFilter, (int)TextureMinFilter.Linear);
             GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMagFilter, (int)TextureMagFilter.Linear);
             GL.TexEnv(TextureEnvTarget.TextureEnv, TextureEnvParameter.TextureEnvMode, (int)TextureEnvMode.Modulate);

@@ -79,10 +79,10 @@ namespace ClothSimulation.Tests
             {
                 Spin(form, "lightX", 3.5);
                 Sun sun = game.Field<Sun>("sun");
-                Assert.Equal(new Vector3(3.5f, 1, 0), SunField<Vector3>(sun, "center"));
-                Assert.False(SunField<bool>(sun, "renderAsVector"));
+                Assert.Equal(new Vector3(3.5f, 1, 0), TestGame.Hidden<Vector3>(sun, "center"));
+                Assert.False(TestGame.Hidden<bool>(sun, "renderAsVector"));
                 Spin(form, "lightG", 0);
-                Assert.True(SunField<bool>(game.Field<Sun>("sun"), "renderAsVector"));
+                Assert.True(TestGame.Hidden<bool>(game.Field<Sun>("sun"), "renderAsVector"));
 
                 Spin(form, "AmbientR", 0.25);
                 Spin(form, "DiffuseG", 0.5);
@@ -92,11 +92,6 @@ namespace ClothSimulation.Tests
                 Assert.Equal(0.5f, Light(LightParameter.Diffuse)[1]);
                 Assert.Equal(0.75f, Light(LightParameter.Specular)[2]);
             }
-        }
-
-        private static T SunField<T>(Sun sun, string name)
-        {
-            return (T)typeof(Sun).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sun);
         }
 
         private static float[] Light(LightParameter parameter)
@@ -166,8 +161,7 @@ namespace ClothSimulation.Tests
                 game.Step(1);
                 Assert.Equal(0, BluePixels(game));
 
-                OpenFileDialog dialog = (OpenFileDialog)typeof(SettingsForm)
-                    .GetField("openTexture", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                OpenFileDialog dialog = TestGame.Hidden<OpenFileDialog>(form, "openTexture");
                 dialog.FileName = file;
                 typeof(SettingsForm).GetMethod("openTexture_FileOk", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(form, new object[] { dialog, new CancelEventArgs() });

@@ -84,12 +84,23 @@ namespace ClothSimulation.Tests
 
         public T Field<T>(string name)
         {
-            return (T)typeof(Game).GetField(name, hidden).GetValue(this);
+            return Hidden<T>(this, name);
         }
 
         public static List<ClothPoint> Points(Cloth cloth)
         {
-            return (List<ClothPoint>)typeof(Cloth).GetField("listOfPoints", hidden).GetValue(cloth);
+            return Hidden<List<ClothPoint>>(cloth, "listOfPoints");
+        }
+
+        /// A private field of the program's own classes, for state that no public member shows.
+        public static T Hidden<T>(object owner, string name)
+        {
+            Type type = owner.GetType();
+            while (type.GetField(name, hidden) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(name, hidden).GetValue(owner);
         }
 
         /// Window position (origin top left, as the mouse reports it) of a point of the scene
