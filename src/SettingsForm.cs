@@ -25,6 +25,9 @@ namespace ClothSimulation
         public SettingsForm()
         {
             InitializeComponent();
+            // AutoScaleMode.Font scales the form to the system font, but not the designer's fixed
+            // MinimumSize and MaximumSize: keep the form fixed at its scaled size.
+            MinimumSize = MaximumSize = Size;
             // The data source replaces the designer's placeholder items, so each item is a boxed
             // KnownColor value. The selection handlers cast SelectedItem back to KnownColor.
             evenRowColorValue.DataSource = Enum.GetValues(typeof(KnownColor));

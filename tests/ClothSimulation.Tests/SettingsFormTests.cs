@@ -33,6 +33,10 @@ namespace ClothSimulation.Tests
             using (SettingsForm form = new SettingsForm(game))
             {
                 form.Show();
+                // The window manager keeps the form at MaximumSize: its client area holds the
+                // scaled bottom buttons.
+                Assert.True(Control<Button>(form, "defaultCloth").Bottom
+                    <= form.MaximumSize.Height - (form.Height - form.ClientSize.Height));
                 Spin(form, "constOprugeValue", 35);
                 Spin(form, "frictionValue", 0.3);
                 Spin(form, "airFrictionValue", 0.2);
