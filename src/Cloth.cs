@@ -94,18 +94,18 @@ namespace ClothSimulation
             set { oddRowColor = value; }
         }
         /// <summary>
-        /// The point list and the neighbour offsets are built from width and height only in the
-        /// constructor.
+        /// A new width or height lays the points and the neighbour offsets out again, as the
+        /// constructor does.
         /// </summary>
         public int ClothWidth
         {
             get { return clothWidth; }
-            set { clothWidth = value; }
+            set { clothWidth = value; listOfPoints.Clear(); surroundingPoints.Clear(); createPoints(); }
         }
         public int ClothHeight
         {
             get { return clothHeight; }
-            set { clothHeight = value; }
+            set { clothHeight = value; listOfPoints.Clear(); surroundingPoints.Clear(); createPoints(); }
         }
         public double ConstOpruge
         {

@@ -111,10 +111,13 @@ namespace ClothSimulation
                     lockCamera = false;
                     break;
                 case Key.KeypadSubtract:
-                    // Nothing clamps the size, so repeated presses can shrink the pick window to
-                    // zero or below.
-                    selectHight -= 2;
-                    selectWidth -= 2;
+                    // The pick window stops at 2 x 2: at zero or below the pick matrix would be
+                    // ignored and every visible point picked.
+                    if (selectHight > 2)
+                    {
+                        selectHight -= 2;
+                        selectWidth -= 2;
+                    }
                     break;
                 case Key.KeypadAdd:
                     selectHight += 2;
@@ -173,9 +176,10 @@ namespace ClothSimulation
                     break;
                 case Key.Escape:
                     lockCamera = false;
-                    // settingsForm is created on the GUI thread, so it is null if Escape arrives
-                    // before that thread has started.
-                    settingsForm.Activate();
+                    // settingsForm belongs to the GUI thread, so it is activated there, once that
+                    // thread has made its window.
+                    if (settingsForm != null && settingsForm.IsHandleCreated)
+                        settingsForm.BeginInvoke(new MethodInvoker(settingsForm.Activate));
                     break;
             }
         }
@@ -463,7 +467,10 @@ namespace ClothSimulation
         void loadTexture()
         {
             //stvara teksturu
-            Texture.CreateTextureFromBitmap(new Bitmap(TextureFileName));
+            using (Bitmap bitmap = new Bitmap(TextureFileName))
+            {
+                Texture.CreateTextureFromBitmap(bitmap);
+            }
             //postavalja parametre za teksturiranje i poziva uključenje teksturiranja
             Texture.InitTexturing();
         }
@@ -534,7 +541,9 @@ namespace ClothSimulation
             {
 
                 // The settings form needs its own STA thread because Run blocks the main thread.
+                // It runs in the background, so closing the game window also ends the program.
                 Thread guiThread = new Thread(new ParameterizedThreadStart(FormThread));
+                guiThread.IsBackground = true;
                 guiThread.SetApartmentState(ApartmentState.STA);
                 guiThread.Start(example);
 

@@ -99,6 +99,12 @@ namespace ClothSimulation.Tests
                     game.Update();
                 }
                 Assert.Equal(-8, camera.GetMyView.Y - camera.GetMyPosition.Y, 4);
+
+                // Escape frees the mouse, also before the form's thread has made the form.
+                game.Press(Key.Escape);
+                game.MoveMouse(new Vector2(400, 0));
+                game.Update();
+                Assert.Equal(-8, camera.GetMyView.Y - camera.GetMyPosition.Y, 4);
             }
         }
 
