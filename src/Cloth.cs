@@ -100,12 +100,12 @@ namespace ClothSimulation
         public int ClothWidth
         {
             get { return clothWidth; }
-            set { clothWidth = value; listOfPoints.Clear(); surroundingPoints.Clear(); createPoints(); }
+            set { clothWidth = value; createPoints(); }
         }
         public int ClothHeight
         {
             get { return clothHeight; }
-            set { clothHeight = value; listOfPoints.Clear(); surroundingPoints.Clear(); createPoints(); }
+            set { clothHeight = value; createPoints(); }
         }
         public double ConstOpruge
         {
@@ -192,6 +192,8 @@ namespace ClothSimulation
         /// </summary>
         private void createPoints()
         {
+            listOfPoints.Clear();
+            surroundingPoints.Clear();
             // create points
             for (int i = 0; i < clothHeight; ++i)
             {
