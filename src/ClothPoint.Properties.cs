@@ -37,7 +37,7 @@ namespace ClothSimulation
             outerForcesActivated = false;
         }
 
-        public System.Boolean OuterForcesActivated
+        public bool OuterForcesActivated
         {
             get { return this.outerForcesActivated; }
             set { this.outerForcesActivated = value; }
