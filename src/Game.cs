@@ -45,7 +45,7 @@ namespace ClothSimulation
         String printText = Printer.printMenu;
         #endregion
         /// Kamera
-        OpenTK.Utilities.CameraSystem.Camera camera = new OpenTK.Utilities.CameraSystem.Camera();
+        Camera camera = new Camera();
         Vector3 myPosition;
         Vector3 myView;
         int mouseX;
@@ -78,12 +78,12 @@ namespace ClothSimulation
             }
             // Left pushes with a positive sign and right pulls with a negative one; the sign is
             // static, so it applies to every ClothPoint at once.
-            if (e.Button.ToString() == "Left")
+            if (e.Button == MouseButton.Left)
             {
                 ClothPoint.SignOfForce = 1;
                 selectPoint(e.X, e.Y);
             }
-            else if (e.Button.ToString() == "Right")
+            else if (e.Button == MouseButton.Right)
             {
                 ClothPoint.SignOfForce = -1;
                 selectPoint(e.X, e.Y);
@@ -113,14 +113,14 @@ namespace ClothSimulation
                 case Key.KeypadSubtract:
                     // The pick window stops at 2 x 2: at zero or below the pick matrix would be
                     // ignored and every visible point picked.
-                    if (selectHight > 2)
+                    if (selectHeight > 2)
                     {
-                        selectHight -= 2;
+                        selectHeight -= 2;
                         selectWidth -= 2;
                     }
                     break;
                 case Key.KeypadAdd:
-                    selectHight += 2;
+                    selectHeight += 2;
                     selectWidth += 2;
                     break;
             }
@@ -158,7 +158,7 @@ namespace ClothSimulation
                     // Enter toggles global wind; on entry the modelview matrix, view direction and
                     // mouse position are frozen so later picks use that snapshot instead of the
                     // moving camera.
-                    if (!gloabalWindMode)
+                    if (!globalWindMode)
                     {
                         // Pamte se transformacije i smjer pri ulasku u globalni vjetar
                         GL.GetDouble(GetPName.ModelviewMatrix, modelView);
@@ -167,11 +167,11 @@ namespace ClothSimulation
                         myPosition = camera.GetMyPosition;
                         mouseX = Mouse.X;
                         mouseY = Mouse.Y;
-                        gloabalWindMode = true;
+                        globalWindMode = true;
                     }
                     else
                     {
-                        gloabalWindMode = false;
+                        globalWindMode = false;
                     }
                     break;
                 case Key.Escape:
@@ -189,7 +189,7 @@ namespace ClothSimulation
         /// </summary>
         int selectBufferSize = 500;
         double selectWidth = 30;
-        double selectHight = 30;
+        double selectHeight = 30;
 
         // Funkcija za selektiranje kocaka 
         int[] viewport = new int[4];
@@ -213,10 +213,10 @@ namespace ClothSimulation
             GL.Begin(BeginMode.LineLoop);
 
             GL.Color3(Color.Silver);
-            GL.Vertex2(Mouse.X - selectWidth / 2, base.Height - Mouse.Y - selectHight / 2);   
-            GL.Vertex2(Mouse.X - selectWidth / 2, base.Height - Mouse.Y + selectHight / 2);
-            GL.Vertex2(Mouse.X + selectWidth / 2, base.Height - Mouse.Y + selectHight / 2);
-            GL.Vertex2(Mouse.X + selectWidth / 2, base.Height - Mouse.Y - selectHight / 2);
+            GL.Vertex2(Mouse.X - selectWidth / 2, base.Height - Mouse.Y - selectHeight / 2);   
+            GL.Vertex2(Mouse.X - selectWidth / 2, base.Height - Mouse.Y + selectHeight / 2);
+            GL.Vertex2(Mouse.X + selectWidth / 2, base.Height - Mouse.Y + selectHeight / 2);
+            GL.Vertex2(Mouse.X + selectWidth / 2, base.Height - Mouse.Y - selectHeight / 2);
             GL.End();
             GL.MatrixMode(MatrixMode.Projection);
             GL.PopMatrix();
@@ -225,7 +225,7 @@ namespace ClothSimulation
         }
         int selectedPoint = 0;
 
-        bool gloabalWindMode = false;
+        bool globalWindMode = false;
         private Vector3 directionOfWind;
 
         double[] modelView = new double[16];
@@ -237,7 +237,7 @@ namespace ClothSimulation
             // A 10x10 cloth gives 500 ints.
             selectBufferSize = (5 * cloth.ClothHeight * cloth.ClothWidth);
             int[] selectBuffer = new int[selectBufferSize];
-            if (gloabalWindMode)
+            if (globalWindMode)
             {
                 // In global wind the frozen mouse position replaces the current one, so the same
                 // points keep getting hit.
@@ -268,9 +268,9 @@ namespace ClothSimulation
 
             GL.GetInteger(GetPName.Viewport, viewport);
             // The pick matrix must come before the perspective so only the selectWidth x
-            // selectHight region around the cursor counts as visible.
-            Glu.PickMatrix(x, base.Height - y, selectWidth, selectHight, viewport);
-            Glu.Perspective(FOVY, (double)base.Width / (double)base.Height, ZNEAR, ZFAR);
+            // selectHeight region around the cursor counts as visible.
+            Glu.PickMatrix(x, base.Height - y, selectWidth, selectHeight, viewport);
+            Glu.Perspective(FOVY, (double)base.Width / base.Height, ZNEAR, ZFAR);
 
             GL.MatrixMode(MatrixMode.Modelview);
             
@@ -287,7 +287,7 @@ namespace ClothSimulation
             GL.MatrixMode(MatrixMode.Projection);
             GL.PopMatrix();
             GL.LoadIdentity();
-            Glu.Perspective(FOVY, (double)base.Width / (double)base.Height, ZNEAR, ZFAR);
+            Glu.Perspective(FOVY, (double)base.Width / base.Height, ZNEAR, ZFAR);
             GL.MatrixMode(MatrixMode.Modelview);
             
             if (hits > 0)
@@ -301,7 +301,7 @@ namespace ClothSimulation
                 }
             }
             // Balances the PushMatrix done on entry when global wind is on.
-            if (gloabalWindMode)
+            if (globalWindMode)
             {
                 //vracanje transformacija
                 GL.PopMatrix();
@@ -361,7 +361,7 @@ namespace ClothSimulation
             GL.MatrixMode(MatrixMode.Projection);        // Aktivna matrica projekcije
             GL.LoadIdentity();                           // Matrica projekcije = I
             Glu.Perspective(FOVY,                        // Postavljanje perspektivne projekcije...
-                (double)base.Width / (double)base.Height,// ... ovisno o odnosu visine i širine prozora
+                (double)base.Width / base.Height,// ... ovisno o odnosu visine i širine prozora
                 ZNEAR, ZFAR);
             GL.MatrixMode(MatrixMode.Modelview);         // Nakon postavljanja projekcije, aktivna je matrica modela
             GL.LoadIdentity();
@@ -418,7 +418,7 @@ namespace ClothSimulation
 
              if (ShadingModeChanged)
              {
-                 cahngeShadingMode();
+                 changeShadingMode();
                  
                  ShadingModeChanged = false;
              }
@@ -478,7 +478,7 @@ namespace ClothSimulation
         /// <summary>
         /// Toggles between flat and smooth shading and keeps the flag in step with the GL state.
         /// </summary>
-        void cahngeShadingMode()
+        void changeShadingMode()
         {
             if (shadingModeFlat)
             {
@@ -512,7 +512,7 @@ namespace ClothSimulation
                 }
                 // In debug mode the text is rebuilt each frame so the force, selection size and
                 // FPS values stay current.
-                printText = Printer.printDebugMode + windMode + " Jacina sile: " + cloth.ForceStrength.ToString() + "\n Visina selektirajuceg prozora: " + selectHight.ToString() + "\n Sirina selektirajuceg prozora:  " + selectWidth.ToString();
+                printText = Printer.printDebugMode + windMode + " Jacina sile: " + cloth.ForceStrength.ToString() + "\n Visina selektirajuceg prozora: " + selectHeight.ToString() + "\n Sirina selektirajuceg prozora:  " + selectWidth.ToString();
                 printText += "\n FPS: " + Math.Round(RenderFrequency, 0) + "\n\n";
              }
             
@@ -537,7 +537,7 @@ namespace ClothSimulation
             // Izvorni X11 backend: s SDL2 stari GL iz OpenTK.Compatibility ne može učitati funkcije.
             // Toolkit se zatvara na kraju, inače njegova X11 ulazna nit ne pušta program da završi.
             using (Toolkit.Init(new ToolkitOptions { Backend = PlatformBackend.PreferNative }))
-            using (Game example = new Game())
+            using (Game game = new Game())
             {
 
                 // The settings form needs its own STA thread because Run blocks the main thread.
@@ -545,12 +545,12 @@ namespace ClothSimulation
                 Thread guiThread = new Thread(new ParameterizedThreadStart(FormThread));
                 guiThread.IsBackground = true;
                 guiThread.SetApartmentState(ApartmentState.STA);
-                guiThread.Start(example);
+                guiThread.Start(game);
 
                 
                     
                 // Runs updates and renders at 60 per second each.
-                example.Run(60.0, 60.0);       
+                game.Run(60.0, 60.0);       
             }
 
         }
