@@ -164,11 +164,11 @@ namespace ClothSimulation
             createPoints();
         }
 
-        public Cloth(int width, int hight, double constOpruge, double mass, double deltaTime, double closness, float friction, float airFriction, Color evenRowColor, Color oddRowColor)
+        public Cloth(int width, int height, double constOpruge, double mass, double deltaTime, double closness, float friction, float airFriction, Color evenRowColor, Color oddRowColor)
         {
             gravForce = new Vector3d(0, -9.81, 0);
             clothWidth = width;
-            clothHeight = hight;
+            clothHeight = height;
             this.constOpruge = constOpruge;
             this.mass = mass;
             this.deltaTime = deltaTime;
@@ -240,8 +240,7 @@ namespace ClothSimulation
 
         private double calculateDistance(Vector3d x1, Vector3d x2)
         {
-            double dist = Math.Sqrt(Math.Pow(x2.X - x1.X, 2) + Math.Pow(x2.Y - x1.Y, 2) + Math.Pow(x2.Z - x1.Z, 2));
-            return dist;
+            return Math.Sqrt(Math.Pow(x2.X - x1.X, 2) + Math.Pow(x2.Y - x1.Y, 2) + Math.Pow(x2.Z - x1.Z, 2));
         }
 
         /// <summary>
@@ -251,7 +250,7 @@ namespace ClothSimulation
         /// Structure and bend must run before setCalculatedForces, which sums and clears what they
         /// collected.
         /// </summary>
-        private void calcuatePhisics()
+        private void calculatePhysics()
         {
             //iterate trough all points
             for (int i = 0; i < clothHeight; ++i)
@@ -264,9 +263,9 @@ namespace ClothSimulation
                     else
                     {
                         // FORCES ON STRUCTURE
-                        calculateStructureSustraint(j, i);
+                        calculateStructureConstraint(j, i);
                         // FORCES ON BEND
-                        calculateBendSustraint(j, i);
+                        calculateBendConstraint(j, i);
                         // CALCULATE SPEED AN POSITION
                         setCalculatedForces(i * clothWidth + j);
                     }
@@ -282,7 +281,7 @@ namespace ClothSimulation
         /// The top row branch includes Left and Right, which holds only because the caller skips
         /// both top corners.
         /// </summary>
-        private void calculateStructureSustraint(int i, int j)
+        private void calculateStructureConstraint(int i, int j)
         {
             if (j == clothHeight - 1 && i == 0)        // down left x < 0
             {
@@ -374,7 +373,7 @@ namespace ClothSimulation
         /// Bend springs reach two points away, so each direction is added only where that point
         /// exists.
         /// </summary>
-        private void calculateBendSustraint(int i, int j)
+        private void calculateBendConstraint(int i, int j)
         {
             if (j == clothHeight - 1 && i == 0)   // down left
             {
@@ -450,38 +449,38 @@ namespace ClothSimulation
 
         /// <summary>
         /// i is the point index and j is a Position value. This adds one spring force on point i
-        /// along dron, the unit direction from the point to its neighbour.
+        /// along direction, the unit vector from the point to its neighbour.
         /// </summary>
         private void calculateForces(int i, int j)
         {
             Vector3d F1 = new Vector3d(0, 0, 0);
-            Vector3d dron;
+            Vector3d direction;
             Vector3d F2 = new Vector3d(0, 0, 0);            
-            dron = listOfPoints[i + surroundingPoints[j]].Position - listOfPoints[i].Position;
-            dron.Normalize();
+            direction = listOfPoints[i + surroundingPoints[j]].Position - listOfPoints[i].Position;
+            direction.Normalize();
             
             // if current position is structure
             if (j < 4)
             {
                 // Hooke's law: stretched past the rest length, the force pulls toward the
                 // neighbour. With constOpruge 20, a rest length of 0.1 and a distance of 0.12,
-                // that is 20 * 0.02 = 0.4 along dron.
-                F1 = -constOpruge * (lengthSide - calculateDistance(listOfPoints[i].Position, listOfPoints[i + surroundingPoints[j]].Position)) * dron;
+                // that is 20 * 0.02 = 0.4 along direction.
+                F1 = -constOpruge * (lengthSide - calculateDistance(listOfPoints[i].Position, listOfPoints[i + surroundingPoints[j]].Position)) * direction;
             }
             else if (j > 3 && j < 8)
             {
-                F1 = -constOpruge * (lengthDefault - calculateDistance(listOfPoints[i].Position, listOfPoints[i + surroundingPoints[j]].Position)) * dron;
+                F1 = -constOpruge * (lengthDefault - calculateDistance(listOfPoints[i].Position, listOfPoints[i + surroundingPoints[j]].Position)) * direction;
             }
             else // else it is bend spring
             {
                 // Bend springs span two spacings, so their rest length is twice the straight one.
-                F1 = -constOpruge * (2 * lengthDefault - calculateDistance(listOfPoints[i].Position, listOfPoints[i + surroundingPoints[j]].Position)) * dron;
+                F1 = -constOpruge * (2 * lengthDefault - calculateDistance(listOfPoints[i].Position, listOfPoints[i + surroundingPoints[j]].Position)) * direction;
             }
 
             // Damping acts along the spring line only. It is built from both points' speeds
-            // projected onto dron and scaled by friction.
-            F2 = -friction * (Vector3d.Dot(listOfPoints[i + surroundingPoints[j]].Speed, dron) * dron
-                              + Vector3d.Dot(listOfPoints[i].Speed, dron) * dron);
+            // projected onto direction and scaled by friction.
+            F2 = -friction * (Vector3d.Dot(listOfPoints[i + surroundingPoints[j]].Speed, direction) * direction
+                              + Vector3d.Dot(listOfPoints[i].Speed, direction) * direction);
 
             surroundingForces.Add(F1 + F2);
         }
@@ -542,7 +541,7 @@ namespace ClothSimulation
         /// Builds one face normal per cell from the point, the point below it and the point to its
         /// right. It then averages the faces around each point into that point's normal.
         /// </summary>
-        private void calculateShader()
+        private void calculateNormals()
         {
             Vector3d normal = new Vector3d(0, 0, 0);
 
@@ -726,8 +725,8 @@ namespace ClothSimulation
         /// </summary>
         public void Render()
         {
-            calcuatePhisics();
-            calculateShader();
+            calculatePhysics();
+            calculateNormals();
             renderCloth();
         }
         #endregion
