@@ -11,7 +11,7 @@ namespace ClothSimulation
     /// </summary>
     class Sun
     {
-        const float HALF_PI = 1.5707964f;
+        const float HALF_PI = MathHelper.PiOver2;
         const float RADIUS = 0.1f;
         const int PRECISION = 20;
         const float ONE_THROUGH_PRECISION = 1f / PRECISION;
@@ -76,7 +76,7 @@ namespace ClothSimulation
         private void calculateSunVertex()
         {
             float S, T, Z;
-            Vector3 V, N;
+            Vector3 V, P;
 
             for ( uint i = 0; i < PRECISION / 2; i++ )
             {
@@ -93,18 +93,18 @@ namespace ClothSimulation
                     
                     // The unit-sphere point V serves as the normal, and the vertex is V scaled by
                     // RADIUS around the centre.
-                    N = center + RADIUS * V;
+                    P = center + RADIUS * V;
                     
                     listOfNormals.Add(V);
-                    listOfVertex.Add(N);
+                    listOfVertex.Add(P);
 
                     V.X = (float)(Math.Cos(S) * Math.Cos(Z));
                     V.Y = (float)Math.Sin(S);
                     V.Z = (float)(Math.Cos(S) * Math.Sin(Z));
-                    N = center + RADIUS * V;
+                    P = center + RADIUS * V;
 
                     // Both lists grow together, keeping each normal at its vertex's index.
-                    listOfVertex.Add(N);
+                    listOfVertex.Add(P);
                     listOfNormals.Add(V);
                 }
             }
