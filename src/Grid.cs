@@ -5,13 +5,13 @@ using System.Drawing;
 namespace ClothSimulation
 {
     /// <summary>
-    /// A floor plane with a square line grid, placed at height zPosition on the Y axis.
+    /// A floor plane with a square line grid, placed at height yPosition on the Y axis.
     /// </summary>
     class Grid
     {
         private static int gridSize = 50;
         private static int gridDetail = 25;
-        private static float zPosition = -5.0f;
+        private static float yPosition = -5.0f;
 
         public void Render()
         {
@@ -19,10 +19,10 @@ namespace ClothSimulation
 
             GL.Color4(Color.Snow);
             GL.Begin(BeginMode.Quads);
-            GL.Vertex3(-gridSize - 1, zPosition, -gridSize - 1);
-            GL.Vertex3(-gridSize - 1, zPosition, gridSize + 1);
-            GL.Vertex3(gridSize + 1, zPosition, gridSize + 1);
-            GL.Vertex3(gridSize + 1, zPosition, -gridSize - 1);
+            GL.Vertex3(-gridSize - 1, yPosition, -gridSize - 1);
+            GL.Vertex3(-gridSize - 1, yPosition, gridSize + 1);
+            GL.Vertex3(gridSize + 1, yPosition, gridSize + 1);
+            GL.Vertex3(gridSize + 1, yPosition, -gridSize - 1);
             GL.End();
 
             GL.Color4(Color.Black);
@@ -33,16 +33,16 @@ namespace ClothSimulation
             {
                 GL.Begin(BeginMode.Lines);
                 // Lines sit 0.05 above the floor quad so they do not share its depth.
-                GL.Vertex3((float)i, zPosition + 0.05, -gridSize);
-                GL.Vertex3((float)i, zPosition + 0.05, gridSize);
+                GL.Vertex3(i, yPosition + 0.05, -gridSize);
+                GL.Vertex3(i, yPosition + 0.05, gridSize);
                 GL.End();
             }
 
             for (int i = -gridSize; i <= gridSize; i += gridSize / gridDetail)
             {
                 GL.Begin(BeginMode.Lines);
-                GL.Vertex3(-gridSize, zPosition + 0.05, (float)i);
-                GL.Vertex3(gridSize, zPosition + 0.05, (float)i);
+                GL.Vertex3(-gridSize, yPosition + 0.05, i);
+                GL.Vertex3(gridSize, yPosition + 0.05, i);
                 GL.End();
             }
         }
