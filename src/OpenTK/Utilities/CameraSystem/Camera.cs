@@ -75,13 +75,13 @@ namespace OpenTK.Utilities.CameraSystem
             Vector3 vVector = mView - mPos; // Get the view vector
 
             // forward positive cameraspeed and backward negative -cameraspeed.
-            mPos.X = (float)(mPos.X + vVector.X * speed);
-            mPos.Y = (float)(mPos.Y + vVector.Y * speed);
-            mPos.Z = (float)(mPos.Z + vVector.Z * speed);
+            mPos.X = mPos.X + vVector.X * speed;
+            mPos.Y = mPos.Y + vVector.Y * speed;
+            mPos.Z = mPos.Z + vVector.Z * speed;
 
-            mView.X = (float)(mView.X + vVector.X * speed);
-            mView.Y = (float)(mView.Y + vVector.Y * speed);
-            mView.Z = (float)(mView.Z + vVector.Z * speed);
+            mView.X = mView.X + vVector.X * speed;
+            mView.Y = mView.Y + vVector.Y * speed;
+            mView.Z = mView.Z + vVector.Z * speed;
 
         }
 
@@ -93,8 +93,8 @@ namespace OpenTK.Utilities.CameraSystem
             // Turns the look-at point about the vertical axis through mPos by speed radians. Y is
             // left alone and the offset length in X/Z is kept, e.g. an offset of (1,_,0) and speed
             // π/2 gives (0,_,1).
-            mView.Z = (float)((float)((mPos.Z) + System.Math.Sin((double)speed) * (vVector.X) + System.Math.Cos((double)speed) * (vVector.Z)));
-            mView.X = (float)((float)((mPos.X) + System.Math.Cos((double)speed) * (vVector.X) - System.Math.Sin((double)speed) * (vVector.Z)));
+            mView.Z = (float)(mPos.Z + System.Math.Sin(speed) * vVector.X + System.Math.Cos(speed) * vVector.Z);
+            mView.X = (float)(mPos.X + System.Math.Cos(speed) * vVector.X - System.Math.Sin(speed) * vVector.Z);
         }
 
 
