@@ -348,6 +348,6 @@ namespace ClothSimulation
             // shadingMode itself, which is why that field is public.
             game.ShadingModeChanged = true;
         }
+        #endregion
     }
-    #endregion
 }
